@@ -1,0 +1,11 @@
+namespace SysaVan.Base.Enums
+{
+    /// <summary>
+    /// Chooses the format of the configuration file.
+    /// </summary>
+    public enum DataTypeFormats
+    {
+        XmlFormat,
+        JSonFormat
+    }
+}

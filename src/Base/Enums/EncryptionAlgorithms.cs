@@ -1,0 +1,12 @@
+namespace SysaVan.Base.Enums
+{
+    /// <summary>
+    /// None keeps data unencrypted.
+    /// </summary>
+    public enum EncryptionAlgorithms
+    {
+        None,
+        AES,
+        DES
+    }
+}
