@@ -16,6 +16,7 @@ namespace SysaVan.Base
         public const string configFilePathConfigKey = "SysaVan.Application.Configuration.ConfigFilePath";
         public const string configEncAlgConfigKey = "SysaVan.Application.Security.Algorithm";
         public const string configConfigFileFormatKey = "SysaVan.Application.Configuration.ConfigFileFormat";
+        public const string updateServiceAddressConfigKey = "SysaVan.Application.Update.ServiceAddress";
         public const string sysaVanUSBExtension = "ydk";
         public const string defaultCulture = "tr-TR";
         public const string taskListFileName = "TaskList.dat";

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Security.AccessControl;
 using System.ServiceModel;
 using System.Windows.Forms;
+using SysaVan.Base;
 using SysaVan.Entity;
 using SysaVan.Presentation;
 using SysaVan.Services.Web.Interfaces;
@@ -133,6 +134,8 @@ namespace SysaVan.Setup.UCs
 
         private static void SetPermissions(string dirPath)
         {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
             //get the folder's info
             DirectoryInfo dInfo = new DirectoryInfo(dirPath);
             //get the folder's current ACL (access control list)
@@ -149,7 +152,7 @@ namespace SysaVan.Setup.UCs
 
             string appData = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create);
 
-            EndpointAddress endPointAddress = new EndpointAddress("http://www.update-host.example/UpdateService.svc");
+            EndpointAddress endPointAddress = new EndpointAddress(System.Configuration.ConfigurationManager.AppSettings[Consts.updateServiceAddressConfigKey]);
             BasicHttpBinding basicHttpBinding = new BasicHttpBinding();
             basicHttpBinding.MaxReceivedMessageSize = Int32.MaxValue;
             basicHttpBinding.MaxBufferSize = Int32.MaxValue;
