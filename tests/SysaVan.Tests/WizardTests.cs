@@ -1,5 +1,7 @@
 using System.IO;
 using System.Windows.Forms;
+using SysaVan.Helper;
+using SysaVan.Security;
 using SysaVan.Setup;
 using SysaVan.Setup.UCs;
 using Xunit;
@@ -36,6 +38,30 @@ namespace SysaVan.Tests
 
                 Assert.Equal("/tmp/SysaVan" + Path.DirectorySeparatorChar, Variables.InstallationPath);
                 Assert.NotNull(Find<Button>(form, "btnDownloadAndInstall"));
+            }
+        }
+
+        [Fact]
+        public void LicencePageKeepsTheSerialAndItsMachineKey()
+        {
+            using (var form = new frmSetup())
+            {
+                form.Show();
+                Button next = Find<Button>(form, "btnNext");
+                Variables.SerialNumber = Variables.RegisteredKey = "old";
+                next.PerformClick();
+                next.PerformClick();
+                Assert.Null(Variables.SerialNumber);
+                Assert.Null(Variables.RegisteredKey);
+
+                Find<Button>(form, "btnBack").PerformClick();
+                string[] parts = { "AB12", "CD34", "EF56", "GH78" };
+                for (int i = 0; i < parts.Length; i++)
+                    Find<TextBox>(form, "txtSerial" + (i + 1)).Text = parts[i];
+                next.PerformClick();
+
+                Assert.Equal("AB12-CD34-EF56-GH78", Variables.SerialNumber);
+                Assert.Equal("AB12-CD34-EF56-GH78", new AESCryptography().DecryptText(Variables.RegisteredKey, LicenceHelper.GetProcessorId()));
             }
         }
 
