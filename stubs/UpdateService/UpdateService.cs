@@ -51,8 +51,10 @@ namespace SysaVan.Stubs.UpdateService
 
         public List<string> GetFileNames(long versionId, string registeredKey, string serialNumber)
         {
-            string directory = Directory.GetDirectories(folder).SelectMany(product => VersionDirectories(Path.GetFileName(product))
-                .Where(version => VersionId(int.Parse(Path.GetFileName(product)), VersionParts(version)) == versionId)).FirstOrDefault();
+            string directory = (from product in Directory.GetDirectories(folder)
+                                from version in VersionDirectories(Path.GetFileName(product))
+                                where VersionId(int.Parse(Path.GetFileName(product)), VersionParts(version)) == versionId
+                                select version).FirstOrDefault();
             if (directory == null)
                 throw new FaultException("Unknown version: " + versionId);
 
