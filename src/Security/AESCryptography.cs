@@ -15,7 +15,7 @@ namespace SysaVan.Security
         public string GenerateKey()
         {
             var des = new DESCryptoServiceProvider();
-            return ASCIIEncoding.ASCII.GetString(des.Key);
+            return Convert.ToBase64String(des.Key);
         }
 
         // Function to Encrypt text
@@ -91,7 +91,16 @@ namespace SysaVan.Security
         public void EncryptFile(string filePath, string sOutputFilename, string sKey)
         {
             FileStream fsInput = new FileStream(filePath, FileMode.Open, FileAccess.Read);
-            FileStream fsOutput = new FileStream(sOutputFilename, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fsOutput;
+            try
+            {
+                fsOutput = new FileStream(sOutputFilename, FileMode.Create, FileAccess.Write);
+            }
+            catch
+            {
+                fsInput.Close();
+                throw;
+            }
 
 
             byte[] saltBytes = Encoding.ASCII.GetBytes("SALT_PLACEHOLDER");
@@ -132,7 +141,16 @@ namespace SysaVan.Security
         public void DecryptFile(string encryptedFilePath, string sOutputFilename, string sKey)
         {
             FileStream fsInput = new FileStream(encryptedFilePath, FileMode.Open, FileAccess.Read);
-            FileStream fsOutput = new FileStream(sOutputFilename, FileMode.OpenOrCreate, FileAccess.Write);
+            FileStream fsOutput;
+            try
+            {
+                fsOutput = new FileStream(sOutputFilename, FileMode.Create, FileAccess.Write);
+            }
+            catch
+            {
+                fsInput.Close();
+                throw;
+            }
 
             byte[] saltBytes = Encoding.ASCII.GetBytes("SALT_PLACEHOLDER");
 

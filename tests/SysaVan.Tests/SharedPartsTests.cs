@@ -48,13 +48,15 @@ namespace SysaVan.Tests
         }
 
         [Fact]
-        public void AesTextRoundTrips()
+        public void AesTextRoundTripsWithAGeneratedKey()
         {
             var aes = new AESCryptography();
-            string encrypted = aes.EncryptText("Yedekleme şifresi", "anahtar");
+            string key = aes.GenerateKey();
+            string encrypted = aes.EncryptText("Yedekleme şifresi", key);
 
+            Assert.Equal(8, Convert.FromBase64String(key).Length);
             Assert.NotEqual("Yedekleme şifresi", encrypted);
-            Assert.Equal("Yedekleme şifresi", aes.DecryptText(encrypted, "anahtar"));
+            Assert.Equal("Yedekleme şifresi", aes.DecryptText(encrypted, key));
         }
 
         [Fact]
@@ -62,6 +64,8 @@ namespace SysaVan.Tests
         {
             string plain = TempPath("plain.txt"), encrypted = TempPath("enc.dat"), decrypted = TempPath("dec.txt");
             File.WriteAllText(plain, "SysaVan yedek dosyası");
+            File.WriteAllText(encrypted, new string('x', 1000));
+            File.WriteAllText(decrypted, new string('x', 1000));
             var aes = new AESCryptography();
 
             aes.EncryptFile(plain, encrypted, "parola");
