@@ -56,7 +56,7 @@ namespace SysaVan.Util
         #endregion
         static private object locker = new object();
 
-        public async static void AppendTextFile(string filePath, string fileTextContent)
+        public static void AppendTextFile(string filePath, string fileTextContent)
         {
             var timeOut = 100;
             var stopwatch = new System.Diagnostics.Stopwatch();
@@ -128,7 +128,7 @@ namespace SysaVan.Util
                 case DataTypeFormats.XmlFormat:
                     return "xml";                    
                 case DataTypeFormats.JSonFormat:
-                    return "js";                    
+                    return "json";                    
             }
 
             return "xml";

@@ -85,6 +85,18 @@ namespace SysaVan.Tests
         }
 
         [Fact]
+        public void AppendTextFileAppendsAndThrowsToItsCaller()
+        {
+            string path = TempPath("log.txt");
+            FileProcessor.AppendTextFile(path, "bir ");
+            FileProcessor.AppendTextFile(path, "iki");
+            Assert.Equal("bir iki", File.ReadAllText(path));
+            File.Delete(path);
+
+            Assert.Throws<DirectoryNotFoundException>(() => FileProcessor.AppendTextFile(Path.Combine(TempPath("missing"), "log.txt"), "üç"));
+        }
+
+        [Fact]
         public void LanguageStringsAreFound()
         {
             Assert.Equal("Hata", SysaVan.Language.Language.Error);
