@@ -27,7 +27,7 @@ namespace SysaVan.Presentation
 
             string fileContent = ser.Serialize<Configuration>(t);
 
-            ICryptography crypto = new AESCryptography();
+            ICryptography crypto = CryptographyFactory.GetCyrptography(Alg);
             
 
             var text = crypto.EncryptText(fileContent, "CONFIG_ENCRYPTION_KEY_PLACEHOLDER");
