@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -33,24 +34,7 @@ namespace SysaVan.Tests
 
             try
             {
-                using (var form = new frmSetup())
-                using (var failSafe = new Timer { Interval = 60000 })
-                {
-                    failSafe.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open != form).ToList().ForEach(open => open.Close());
-                    failSafe.Start();
-                    form.Show();
-                    Button next = Find<Button>(form, "btnNext");
-                    next.PerformClick();
-                    next.PerformClick();
-                    Find<TextBox>(form, "txtInstallationPath").Text = folder;
-                    next.PerformClick();
-
-                    Find<Button>(form, "btnDownloadAndInstall").PerformClick();
-                    while (!next.Enabled)
-                        Application.DoEvents();
-
-                    Assert.Equal("Kurulum başarıyla tamamlandı.", Find<Label>(form, "lblStatus").Text);
-                }
+                Assert.Empty(RunSetupPage(folder, form => Assert.Equal("Kurulum başarıyla tamamlandı.", Find<Label>(form, "lblStatus").Text)));
             }
             finally
             {
@@ -70,6 +54,46 @@ namespace SysaVan.Tests
             Assert.True(File.Exists(shortcuts[1]));
             Array.ForEach(shortcuts, File.Delete);
             Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void SetupPageReportsAnUnreachableUpdateServer()
+        {
+            List<string> messageBoxes = RunSetupPage(Path.GetTempPath(), form =>
+            {
+                Assert.Equal("Kurulum başarısız oldu.", Find<Label>(form, "lblStatus").Text);
+                Assert.True(Find<Button>(form, "btnDownloadAndInstall").Enabled);
+            });
+
+            Assert.Equal(new[] { "Hata Oluştu" }, messageBoxes);
+        }
+
+        /// <summary>
+        /// Walks the wizard to the Setup page, installs into the folder and waits for the end.
+        /// Returns the captions of the message boxes shown, which are closed after a second.
+        /// </summary>
+        private static List<string> RunSetupPage(string folder, Action<Form> check)
+        {
+            var messageBoxes = new List<string>();
+            using (var form = new frmSetup())
+            using (var closer = new Timer { Interval = 1000 })
+            {
+                closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open != form).ToList().ForEach(open => { messageBoxes.Add(open.Text); open.Close(); });
+                closer.Start();
+                form.Show();
+                Button next = Find<Button>(form, "btnNext");
+                next.PerformClick();
+                next.PerformClick();
+                Find<TextBox>(form, "txtInstallationPath").Text = folder;
+                next.PerformClick();
+
+                Find<Button>(form, "btnDownloadAndInstall").PerformClick();
+                while (!next.Enabled)
+                    Application.DoEvents();
+
+                check(form);
+            }
+            return messageBoxes;
         }
     }
 }

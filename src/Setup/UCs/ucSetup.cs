@@ -42,13 +42,11 @@ namespace SysaVan.Setup.UCs
             IWshRuntimeLibrary.WshShell shell = new IWshRuntimeLibrary.WshShell();
             IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(shortcutLocation);
 
+            shortcut.Description = "SysaVan Yedekleme Yönetim Sistemi Arayüzü";
             if (!File.Exists(String.Format("{0}\\{1}", Variables.InstallationPath, "App.ico")))
             {
-                shortcut.Description = "SysaVan Yedekleme Yönetim Sistemi Arayüzü";
-
-                FileStream fs = new FileStream(String.Format("{0}\\{1}", Variables.InstallationPath, "App.ico"), FileMode.OpenOrCreate);
-                Language.Gorsel.sysaVan.Save(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(String.Format("{0}\\{1}", Variables.InstallationPath, "App.ico"), FileMode.OpenOrCreate))
+                    Language.Gorsel.sysaVan.Save(fs);
             }
 
             shortcut.IconLocation = string.Format("{0}\\{1}", Variables.InstallationPath, "App.ico");
@@ -63,7 +61,7 @@ namespace SysaVan.Setup.UCs
             lblStatus.Text = Text;
         }
 
-        private void SaveConfigDatFile()
+        private bool SaveConfigDatFile()
         {
             ConfigurationPresentation configPresentation = new ConfigurationPresentation(string.Format("{0}\\{1}", Variables.InstallationPath, "config.dat"), SysaVan.Base.Enums.EncryptionAlgorithms.AES, SysaVan.Base.Enums.DataTypeFormats.XmlFormat);
             Configuration entity = new Configuration();
@@ -118,7 +116,7 @@ namespace SysaVan.Setup.UCs
             catch (Exception)
             {
                 MessagePopupBox.ShowMessageBox("Register' a yazılamıyor. Dosyaya sağ tıklayıp yönetici olarak çalıştır denemelisiniz.", "Hata Oluştu", MessageBoxIcon.Error, MessageBoxButtons.OK);
-                return;
+                return false;
             }
 
 
@@ -130,6 +128,7 @@ namespace SysaVan.Setup.UCs
             }
 
             configPresentation.SaveEntityObject(entity);
+            return true;
         }
 
         private static void SetPermissions(string dirPath)
@@ -188,9 +187,8 @@ namespace SysaVan.Setup.UCs
                     if (!Directory.Exists(String.Format("{0}\\{1}", downloadPath, Path.GetDirectoryName(file))))
                         Directory.CreateDirectory(String.Format("{0}\\{1}", downloadPath, Path.GetDirectoryName(file)));
 
-                    FileStream myfs = new FileStream(String.Format("{0}\\{1}", downloadPath, file), FileMode.Create, FileAccess.ReadWrite);
-                    myfs.Write(fileData, 0, fileData.Length);
-                    myfs.Close();
+                    using (FileStream myfs = new FileStream(String.Format("{0}\\{1}", downloadPath, file), FileMode.Create, FileAccess.ReadWrite))
+                        myfs.Write(fileData, 0, fileData.Length);
 
                     step++;
                     backgroundWorker1.ReportProgress(step);
@@ -243,8 +241,8 @@ namespace SysaVan.Setup.UCs
                 string targetFilePath = String.Format("{0}\\{1}", Variables.InstallationPath, file);
 
                 lblStatus.Invoke(new MethodInvoker(() => lblStatus.Text = "Dosyalar " + sourceFilePath + " yolundan alınıyor."));
-                if (!Directory.Exists(string.Format("{0}", targetFilePath.Replace(Path.GetFileName(targetFilePath), ""))))
-                    Directory.CreateDirectory(string.Format("{0}", targetFilePath.Replace(Path.GetFileName(targetFilePath), "")));
+                if (!Directory.Exists(string.Format("{0}", Path.GetDirectoryName(targetFilePath))))
+                    Directory.CreateDirectory(string.Format("{0}", Path.GetDirectoryName(targetFilePath)));
 
                 try
                 {
@@ -265,7 +263,13 @@ namespace SysaVan.Setup.UCs
                 backgroundWorker1.ReportProgress(step);
             }
             lblStatus.Invoke(new MethodInvoker(() => lblStatus.Text = "Yapılandırma dosyası oluşturuluyor."));
-            SaveConfigDatFile();
+            if (!SaveConfigDatFile())
+            {
+                lblStatus.Invoke(new MethodInvoker(() => lblStatus.Text = "Kurulum başarısız oldu."));
+                this.IsValidInputs = true;
+                btnDownloadAndInstall.Invoke(new MethodInvoker(() => btnDownloadAndInstall.Enabled = true));
+                return;
+            }
             lblStatus.Invoke(new MethodInvoker(() => lblStatus.Text = "Servisler kuruluyor."));
             try
             {
@@ -322,6 +326,12 @@ namespace SysaVan.Setup.UCs
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.IsValidInputs = true;
+            if (e.Error == null)
+                return;
+
+            lblStatus.Text = "Kurulum başarısız oldu.";
+            btnDownloadAndInstall.Enabled = true;
+            MessagePopupBox.ShowMessageBox("Kurulum sırasında bir hata meydana geldi. Hata Açıklaması : " + e.Error.Message, "Hata Oluştu", MessageBoxIcon.Error, MessageBoxButtons.OK);
         }
     }
 }
