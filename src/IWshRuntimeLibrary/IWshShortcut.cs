@@ -1,17 +1,5 @@
 namespace IWshRuntimeLibrary
 {
-    using System;
-    using System.CodeDom.Compiler;
-    using System.ComponentModel;
-    using System.Diagnostics.CodeAnalysis;
-    using System.Diagnostics.SymbolStore;
-    using System.Reflection;
-    using System.Runtime.CompilerServices;
-    using System.Runtime.InteropServices;
-    using System.Runtime.Versioning;
-    using System.Security;
-    using System.Security.AccessControl;
-    using System.Security.Principal;
     /// <summary>
     /// The COM interface identity comes from this Guid and the DispId values, so they must match
     /// the registered shortcut type exactly.
