@@ -52,7 +52,7 @@ namespace SysaVan.Base
         /// <summary>
         /// Read on every access, so it follows later changes to Variables.InstallationPath.
         /// </summary>
-        public static string CurrentDirectory { get { var other = Variables.InstallationPath; return other; } }
+        public static string CurrentDirectory { get { return Variables.InstallationPath; } }
 
         /// <summary>
         /// A public mutable list; entries added at run time affect every reader.

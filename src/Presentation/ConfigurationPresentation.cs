@@ -43,24 +43,22 @@ namespace SysaVan.Presentation
             t.EnabledFileLogger = false;
             t.EnabledEventViewerLogger = true;
 
-            Configuration c = t;
-
             if (File.Exists(FilePath)) {
                 string content = FileProcessor.GetTextFileContent(FilePath);
 
-                ICryptography _Chyper = CryptographyFactory.GetCyrptography(Alg);
+                ICryptography crypto = CryptographyFactory.GetCyrptography(Alg);
 
                 var ser = SerializationFactory.GetSerializer(DF);
 
-                var text = _Chyper.DecryptText(content, "CONFIG_ENCRYPTION_KEY_PLACEHOLDER");
+                var text = crypto.DecryptText(content, "CONFIG_ENCRYPTION_KEY_PLACEHOLDER");
 
-                c = ser.Deserialize<Configuration>(c, text);
+                t = ser.Deserialize<Configuration>(t, text);
             }
             else{
-                c = GetDefault();
+                t = GetDefault();
             }
             
-          return c;
+          return t;
         }
 
         public Configuration GetDefault(){            

@@ -109,8 +109,7 @@ namespace SysaVan.Setup.UCs
             Microsoft.Win32.RegistryKey localMachine = Microsoft.Win32.Registry.LocalMachine;
             try
             {
-                Microsoft.Win32.RegistryKey software = localMachine;
-                Microsoft.Win32.RegistryKey directory = software.CreateSubKey(directory_name);
+                Microsoft.Win32.RegistryKey directory = localMachine.CreateSubKey(directory_name);
                 directory.SetValue("Directory", Variables.InstallationPath);
             }
             catch (Exception)
@@ -241,8 +240,8 @@ namespace SysaVan.Setup.UCs
                 string targetFilePath = String.Format("{0}\\{1}", Variables.InstallationPath, file);
 
                 lblStatus.Invoke(new MethodInvoker(() => lblStatus.Text = "Dosyalar " + sourceFilePath + " yolundan alınıyor."));
-                if (!Directory.Exists(string.Format("{0}", Path.GetDirectoryName(targetFilePath))))
-                    Directory.CreateDirectory(string.Format("{0}", Path.GetDirectoryName(targetFilePath)));
+                if (!Directory.Exists(Path.GetDirectoryName(targetFilePath)))
+                    Directory.CreateDirectory(Path.GetDirectoryName(targetFilePath));
 
                 try
                 {
