@@ -101,7 +101,7 @@ namespace SysaVan.Setup.UCs
             SetPermissions(string.Format("{0}{1}", Variables.InstallationPath, "Backups"));
             entity.InformationEMails = new string[] { };
             entity.UpdateIsActive = true;
-            entity.UpdateInstallMode = 1;
+            entity.UpdateInstallMode = (int)SysaVan.Base.Enums.UpdateInstallModes.DownloadAndInstall;
             entity.LastestUpdateDate = DateTime.Now;
             entity.Version = Variables.Version;
 
