@@ -13,7 +13,6 @@ namespace SysaVan.Serialization
             var stream = new MemoryStream();
 
             var ser = new DataContractJsonSerializer(typeof(T));
-            var settings = new DataContractJsonSerializerSettings();            
             ser.WriteObject(stream, t);
 
             string text = Encoding.UTF8.GetString(stream.ToArray());
